@@ -74,8 +74,7 @@ namespace DRALAVAN.Lib.Entity
         /// </summary>
         private static (string key,string value) _getKvConfig<TSource,TKey,TValue>(TSource mapper,string keyPropertyName,string valuePropertyName) where TSource : class 
         {
-            bool asKeyValueRoot = mapper is IKeyValueEntity<TKey, TValue> config;
-            if (asKeyValueRoot)
+            if (mapper is IKeyValueEntity<TKey, TValue> config)
             {
                 return (config.Key.ToString(), config.Value.ToString());
             }
@@ -84,7 +83,7 @@ namespace DRALAVAN.Lib.Entity
             string 
                 finalKeyPropertyName = keyPropertyName ?? nameof(IKeyValueEntity<string, string>.Key), 
                 finalValuePropertyName = valuePropertyName ?? nameof(IKeyValueEntity<string, string>.Value);
-            var 
+            object 
                 key = mapper.GetType().GetProperty(finalKeyPropertyName).GetValue(mapper,null), 
                 value = mapper.GetType().GetProperty(finalValuePropertyName).GetValue(mapper,null);
 

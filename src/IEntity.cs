@@ -1,0 +1,9 @@
+namespace DRALAVAN.Lib.Entity
+{
+    /// <summary>
+    /// Marker for every entity type.
+    /// </summary>
+    public interface IEntity
+    {
+    }
+}
