@@ -42,7 +42,7 @@ namespace DRALAVAN.Lib.Entity
             {
                 var config = _getKvConfig<TSource, TKey, TValue>(item,keyPropertyName,valuePropertyName);
                 var property = resultType.GetProperty(config.key.ToString());
-                if (property == null) continue;
+                if (property == null || !property.CanWrite) continue;
                 Type propertyType = property.PropertyType;
 
                 // A row declaring its value type is applied only when that type derives from the
@@ -56,8 +56,7 @@ namespace DRALAVAN.Lib.Entity
                 // Values are stored as text and parsed with the property type's TypeConverter, so
                 // a value that cannot be parsed throws.
                 var value = converter.ConvertFromString(config.value.ToString());
-                if (property.CanWrite)
-                    property.SetValue(result, value);
+                property.SetValue(result, value);
             }
             
             return result;
